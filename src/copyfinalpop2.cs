@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class copyfinalpop2 : MonoBehaviour {
+	public static bool pop2;
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public class enjineselection : MonoBehaviour {
+	public static int m_id;
+}
