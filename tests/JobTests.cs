@@ -11,6 +11,7 @@ public class JobTests {
 		Screen.height = 768;
 		Application.loadedLevelName = null;
 		Handheld.indicatorStarted = false;
+		Handheld.style = AndroidActivityIndicatorStyle.DontShow;
 		PlayerPrefs.SetInt("currentlevel", 0);
 		new GoogleMobileAdsDemoScript().SendMessage("Start");
 	}
