@@ -3,10 +3,10 @@ using UnityEngine;
 using Xunit;
 
 // The engine stand-in keeps static state, so every test lives in this one class and none runs in parallel.
-public class JobTests {
+public class LevelScreenAndLightsTests {
 	levelscript level = new levelscript();
 
-	public JobTests() {
+	public LevelScreenAndLightsTests() {
 		Screen.width = 1024;
 		Screen.height = 768;
 		Application.loadedLevelName = null;
